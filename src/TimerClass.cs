@@ -45,6 +45,8 @@ public class TimerClass : MonoBehaviour {
 		// myTimer is static and keeps its value across scene loads, so a retry gets the full 30 s
 		// only because of this reset.
 		myTimer = 30f;
+		Death_Ad = true;
+		Status.died = 0;
 	}
 
 	void Update () {
@@ -109,7 +111,6 @@ public class TimerClass : MonoBehaviour {
 
 		if (myTimer <= 0.0f && Status.died != 2){
 
-                Death_Ad = true;
                 if (Death_Ad)
                 {
                     x.showInterstitial();

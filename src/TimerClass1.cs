@@ -46,6 +46,8 @@ public class TimerClass1 : MonoBehaviour {
 		// myTimer is static and keeps its value across scene loads, so a retry gets the full 40 s
 		// only because of this reset.
 		myTimer = 40f;
+		Death_Ad = true;
+		Status.died = 0;
 	}
 
 	void Update () {
@@ -118,7 +120,6 @@ public class TimerClass1 : MonoBehaviour {
 		
 		if (myTimer <= 0.0f && Status.died != 3){
 
-                Death_Ad = true;
                 if (Death_Ad)
                 {
                     x.showInterstitial();

@@ -46,6 +46,8 @@ public class TimerClass2 : MonoBehaviour {
 		// myTimer is static and keeps its value across scene loads, so a retry gets the full 50 s
 		// only because of this reset.
 		myTimer = 50f;
+		Death_Ad = true;
+		Status.died = 0;
 	}
 	
 	void Update () {
@@ -120,7 +122,6 @@ public class TimerClass2 : MonoBehaviour {
 		if (myTimer <= 0.0f && Status.died != 4){
 
 
-                Death_Ad = true;
                 if (Death_Ad)
                 {
                     x.showInterstitial();

@@ -54,6 +54,8 @@ public class TimerClass3 : MonoBehaviour {
 		seconds = 0;
 		fraction = 0;
 		myTimer = 60.00f;
+		Death_Ad = true;
+		Status.died = 0;
 	}
 
 
@@ -134,11 +136,10 @@ public class TimerClass3 : MonoBehaviour {
 					
 		}
 
-		// Death_Ad is set true just before it is tested, so the interstitial is requested on every
-		// OnGUI call while this screen shows, not once.
+		// Death_Ad, set true in Start, lets one interstitial request through each time the level
+		// fails, however long this screen shows.
 		if(myTimer<=0 && Status.died!=5)
 		{
-			Death_Ad = true;
 		if (Death_Ad) {
 			x.showInterstitial ();
 			Death_Ad = false;

@@ -40,6 +40,8 @@ public class TimerClass4 : MonoBehaviour {
 		seconds = 0;
 		fraction = 0;
 		myTimer = 70.00f;
+		Death_Ad = true;
+		Status.died = 0;
 	}
 	
 
@@ -105,11 +107,10 @@ public class TimerClass4 : MonoBehaviour {
 			
 		}
 		
-		// Death_Ad is set true just before it is tested, so the interstitial is requested on every
-		// GUI pass while this screen shows.
+		// Death_Ad, set true in Start, lets one interstitial request through each time the level
+		// fails, however long this screen shows.
 		if(myTimer<=0 && Status.died!=6)
 		{
-			Death_Ad = true;
 		if (Death_Ad) {
 			x.showInterstitial ();
 			Death_Ad = false;
