@@ -9,7 +9,7 @@ using UnityEngine;
 /// </summary>
 public class Host
 {
-	public const float FrameTime = 0.1f;
+	const float FrameTime = 0.1f;
 
 	static readonly System.Type[] levels = { typeof(Menucomplete), typeof(TimerClass), typeof(TimerClass1), typeof(TimerClass2), typeof(TimerClass3), typeof(TimerClass4) };
 
@@ -120,11 +120,12 @@ public class Host
 		int frames = 1;
 		string kind = (w.Length > 0) ? w[0] : "";
 		float x, y;
+		int n;
 		KeyCode key;
 		if (kind == "key" && w.Length == 2 && System.Enum.TryParse(w[1], out key)) Input.key = key;
 		else if (kind == "click" && w.Length == 3 && float.TryParse(w[1], out x) && float.TryParse(w[2], out y)) GUI.click = (x, y);
 		else if (kind == "wait" && w.Length == 2 && float.TryParse(w[1], out x)) frames = System.Math.Max(1, (int)System.Math.Ceiling(x / FrameTime));
-		else if (kind == "died" && w.Length == 2 && int.TryParse(w[1], out Status.died)) {}
+		else if (kind == "died" && w.Length == 2 && int.TryParse(w[1], out n)) Status.died = n;
 		else if (kind == "send" && w.Length == 3)
 		{
 			GameObject go = GameObject.Find(w[1]);
