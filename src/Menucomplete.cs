@@ -45,6 +45,7 @@ public class Menucomplete : MonoBehaviour {
 		if (PlayerPrefs.GetString ("MusicOn") == "False") {
 			PlayerPrefs.SetString ("MusicOn", "False");
 			PlayerPrefs.Save ();
+			AudioListener.volume =0;
 		}
 		
 		else {

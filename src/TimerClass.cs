@@ -45,6 +45,7 @@ public class TimerClass : MonoBehaviour {
 		// myTimer is static and keeps its value across scene loads, so a retry gets the full 30 s
 		// only because of this reset.
 		myTimer = 30f;
+		LevelClear = true;
 		Death_Ad = true;
 		Status.died = 0;
 	}
@@ -79,8 +80,8 @@ public class TimerClass : MonoBehaviour {
 
 		if (Status.died == 2 &&  myTimer > 0.0f) {
 
-                // LevelClear is static and never set back to true here, so this block runs once
-                // per app run, not once per win.
+                // LevelClear, set true in Start, lets one interstitial request through each time the
+                // level is won.
                 if(LevelClear){
                     x.showInterstitial();
                     LevelClear = false;

@@ -46,6 +46,7 @@ public class TimerClass2 : MonoBehaviour {
 		// myTimer is static and keeps its value across scene loads, so a retry gets the full 50 s
 		// only because of this reset.
 		myTimer = 50f;
+		LevelClear = true;
 		Death_Ad = true;
 		Status.died = 0;
 	}
@@ -86,8 +87,8 @@ public class TimerClass2 : MonoBehaviour {
 		if (Status.died == 4 && myTimer > 0.0f) {
 			
 
-                // LevelClear is static and never set back to true here, so this block runs once
-                // per app run.
+                // LevelClear, set true in Start, lets one interstitial request through each time the
+                // level is won.
                 if(LevelClear){
 
                     x.showInterstitial();

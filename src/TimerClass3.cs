@@ -40,8 +40,8 @@ public class TimerClass3 : MonoBehaviour {
 
 
 	/// <summary>
-	/// Static flags persist across scene loads, so the success ad shows once per app run unless
-	/// something resets LevelClear.
+	/// Static flags persist across scene loads, so Start sets LevelClear and Death_Ad back to true:
+	/// one ad for each win and one for each failure.
 	/// </summary>
 	public static bool LevelClear = true;
 	public static bool Death_Ad = true;
@@ -54,6 +54,7 @@ public class TimerClass3 : MonoBehaviour {
 		seconds = 0;
 		fraction = 0;
 		myTimer = 60.00f;
+		LevelClear = true;
 		Death_Ad = true;
 		Status.died = 0;
 	}

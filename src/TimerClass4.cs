@@ -40,6 +40,7 @@ public class TimerClass4 : MonoBehaviour {
 		seconds = 0;
 		fraction = 0;
 		myTimer = 70.00f;
+		LevelClear = true;
 		Death_Ad = true;
 		Status.died = 0;
 	}
